@@ -55,6 +55,8 @@ public class buttonScript : MonoBehaviour
                         car1.transform.Rotate(0, rot, 0);
                     }
                 }
+                else
+                    rot = 0;
             }
         }
 

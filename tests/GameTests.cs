@@ -48,8 +48,8 @@ public class GameTests
         var first = Car.eulerAngles.y - 90;
         PlayerLoop.Play(10);
         Assert.True(first > 0 && Car.eulerAngles.y - 90 > 2 * first);
-        Program.Main(new[] { "Play.ChangeSc", "Right.btnClick", "10", "free" });
-        Assert.True(Car.eulerAngles.y < 90);
+        Program.Main(new[] { "Play.ChangeSc", "Right.btnClick", "10", "free", "1", "mouse", "10" });
+        Assert.Equal(90 - 2 * first, Car.eulerAngles.y, 3);
     }
 
     [Fact]
